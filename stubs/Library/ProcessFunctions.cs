@@ -41,7 +41,7 @@ namespace Library.Process
         /// </summary>
         public static T AllocateMemory<T>(IntPtr handle, int size)
         {
-            GameProcess process = processes[(int)handle - 1];
+            GameProcess process = Find(handle);
             int address = process.NextAllocation;
             if (address + size > ModuleAddress)
                 return (T)(object)IntPtr.Zero;
@@ -61,7 +61,7 @@ namespace Library.Process
                 return false;
 
             Buffer.BlockCopy(bytes, 0, block, index, bytes.Length);
-            processes[(int)handle - 1].Writes.Add(new KeyValuePair<IntPtr, byte[]>(address, (byte[])bytes.Clone()));
+            Find(handle).Writes.Add(new KeyValuePair<IntPtr, byte[]>(address, (byte[])bytes.Clone()));
             return true;
         }
 
@@ -84,7 +84,7 @@ namespace Library.Process
         /// </summary>
         public static IList<KeyValuePair<IntPtr, byte[]>> Writes(IntPtr handle)
         {
-            return processes[(int)handle - 1].Writes;
+            return Find(handle).Writes;
         }
 
         /// <summary>
@@ -95,10 +95,15 @@ namespace Library.Process
             Buffer.BlockCopy(BitConverter.GetBytes(value), 0, array, index, sizeof(int));
         }
 
+        private static GameProcess Find(IntPtr handle)
+        {
+            return processes[(int)handle - 1];
+        }
+
         private static byte[] FindBlock(IntPtr handle, IntPtr address, int size, out int index)
         {
             int at = (int)address;
-            foreach (KeyValuePair<int, byte[]> block in processes[(int)handle - 1].Blocks)
+            foreach (KeyValuePair<int, byte[]> block in Find(handle).Blocks)
             {
                 index = at - block.Key;
                 if (index >= 0 && index + size <= block.Value.Length)

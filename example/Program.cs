@@ -15,6 +15,11 @@ namespace Example
     public static class Program
     {
         /// <summary>
+        /// The built plug-in, copied beside this program.
+        /// </summary>
+        public static readonly string PluginPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugin.Rayman_Origins.dll");
+
+        /// <summary>
         /// Creates the class that carries [FixerPlugin] and implements IFixer in the assembly at path.
         /// </summary>
         public static IFixer Load(string path)
@@ -27,7 +32,7 @@ namespace Example
         [STAThread]
         public static void Main(string[] args)
         {
-            IFixer fixer = Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugin.Rayman_Origins.dll"));
+            IFixer fixer = Load(PluginPath);
             Console.WriteLine($"Game: {fixer.GameName}, exe: {fixer.ExeName}, icon: {fixer.GameIcon.Width}x{fixer.GameIcon.Height}");
 
             if (args.Contains("--configure"))

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -28,7 +27,7 @@ namespace Tests
 
         private static IFixer Create()
         {
-            return Example.Program.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugin.Rayman_Origins.dll"));
+            return Example.Program.Load(Example.Program.PluginPath);
         }
 
         /// <summary>

@@ -99,9 +99,10 @@ namespace Tests
         }
 
         [Fact]
-        public void DisableRestoresTheOriginalBytesAndEndsTheWorker()
+        public void DisableRestoresTheOriginalBytesFreesTheCavesAndEndsTheWorker()
         {
             IFixer fixer = Enabled(0);
+            int[] caves = Sites12.Select(site => Module + site + 5 + BitConverter.ToInt32(Read(fixer, Module + site, 6), 1)).ToArray();
             fixer.Disable();
 
             byte[][] originals =
@@ -116,7 +117,10 @@ namespace Tests
                 new byte[] { 0xDB, 0x80, 0xA0, 0x10, 0x00, 0x00 },
             };
             for (int i = 0; i < Sites12.Length; i++)
+            {
                 Assert.Equal(originals[i], Read(fixer, Module + Sites12[i], 6));
+                Assert.Null(Read(fixer, caves[i], 1));
+            }
             Assert.False(((BasePlugin)fixer).Thread.IsAlive);
         }
 

@@ -52,6 +52,15 @@ namespace Library.Process
         }
 
         /// <summary>
+        /// Releases the block allocated at address; fails unless one was.
+        /// </summary>
+        public static bool FreeMemory(IntPtr handle, IntPtr address)
+        {
+            int at = (int)address;
+            return at < ModuleAddress && Find(handle).Blocks.Remove(at);
+        }
+
+        /// <summary>
         /// Writes bytes at address; fails, writing nothing, unless they fit in one block.
         /// </summary>
         public static bool WriteMemory(IntPtr handle, IntPtr address, byte[] bytes)
